@@ -81,7 +81,7 @@ public class UIHomePage : MonoBehaviour
         var devlogPos = devlog.GetComponents<SpringPosition>();
         if (devlogShow)
         {
-            setBtnSctive(true);
+            setBtnSctive(!warehouseShow);
             devlogPos[0].enabled = false;
             devlogPos[1].enabled = true;
             devlogShow = false;
@@ -98,12 +98,12 @@ public class UIHomePage : MonoBehaviour
     //游戏仓库
     void showWarehouse()
     {
-        // Same two-spring toggle as the dev-log panel, but with its own flag, so opening both
-        // shows buttons again after either closes.
+        // Same two-spring toggle as the dev-log panel, with its own flag; the buttons come back
+        // only once neither panel is open.
         var devlogPos = warehouse.GetComponents<SpringPosition>();
         if (warehouseShow)
         {
-            setBtnSctive(true);
+            setBtnSctive(!devlogShow);
             devlogPos[0].enabled = false;
             devlogPos[1].enabled = true;
             warehouseShow = false;
