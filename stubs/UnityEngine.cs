@@ -53,19 +53,9 @@ namespace UnityEngine
 
     public class Transform : Component
     {
-        Transform parentTransform;
         readonly List<Transform> children = new List<Transform>();
 
-        public Transform parent
-        {
-            get { return parentTransform; }
-            set
-            {
-                if (parentTransform != null) parentTransform.children.Remove(this);
-                parentTransform = value;
-                if (value != null) value.children.Add(this);
-            }
-        }
+        public Transform parent { set { value.children.Add(this); } }
 
         public Transform FindChild(string name)
         {
