@@ -81,13 +81,14 @@ public class UIHomePage : MonoBehaviour
         var devlogPos = devlog.GetComponents<SpringPosition>();
         if (devlogShow)
         {
-            setBtnSctive(!warehouseShow);
+            setBtnSctive(true);
             devlogPos[0].enabled = false;
             devlogPos[1].enabled = true;
             devlogShow = false;
         }
         else
         {
+            if (warehouseShow) showWarehouse();
             setBtnSctive(false);
             devlogShow = true;
             devlogPos[1].enabled = false;
@@ -98,18 +99,19 @@ public class UIHomePage : MonoBehaviour
     //游戏仓库
     void showWarehouse()
     {
-        // Same two-spring toggle as the dev-log panel, with its own flag; the buttons come back
-        // only once neither panel is open.
+        // Same two-spring toggle as the dev-log panel, with its own flag; opening one panel closes
+        // the other first.
         var devlogPos = warehouse.GetComponents<SpringPosition>();
         if (warehouseShow)
         {
-            setBtnSctive(!devlogShow);
+            setBtnSctive(true);
             devlogPos[0].enabled = false;
             devlogPos[1].enabled = true;
             warehouseShow = false;
         }
         else
         {
+            if (devlogShow) showDevLog();
             setBtnSctive(false);
             warehouseShow = true;
             devlogPos[1].enabled = false;

@@ -44,15 +44,15 @@ public class HomeMenuTests
     }
 
     [Theory]
-    [InlineData("showDevLog", "showWarehouse", "list")]
-    [InlineData("showWarehouse", "showDevLog", "devlog")]
-    public void ButtonsStayHiddenWhileEitherPanelIsOpen(string first, string second, string stillOpen)
+    [InlineData("showDevLog", "devlog", "showWarehouse", "list")]
+    [InlineData("showWarehouse", "list", "showDevLog", "devlog")]
+    public void OpeningOnePanelClosesTheOther(string first, string firstPanel, string second, string secondPanel)
     {
         menu.Send(first);
         menu.Send(second);
-        menu.Send(first);
+        Assert.Equal(new[] { false, true }, Springs(firstPanel));
+        Assert.Equal(new[] { true, false }, Springs(secondPanel));
         Assert.Equal(new[] { false, false }, Buttons());
-        Assert.Equal(new[] { true, false }, Springs(stillOpen));
         menu.Send(second);
         Assert.Equal(new[] { true, true }, Buttons());
     }
