@@ -43,7 +43,7 @@ public class UIHomePage : MonoBehaviour
         true 则显示
         btn_home|btn_mode
     */
-    void setBtnSctive(bool show)
+    void setBtnActive(bool show)
     {
         btn_home.gameObject.SetActive(show);
         btn_mode.gameObject.SetActive(show);
@@ -81,7 +81,7 @@ public class UIHomePage : MonoBehaviour
         var devlogPos = devlog.GetComponents<SpringPosition>();
         if (devlogShow)
         {
-            setBtnSctive(true);
+            setBtnActive(true);
             devlogPos[0].enabled = false;
             devlogPos[1].enabled = true;
             devlogShow = false;
@@ -89,7 +89,7 @@ public class UIHomePage : MonoBehaviour
         else
         {
             if (warehouseShow) showWarehouse();
-            setBtnSctive(false);
+            setBtnActive(false);
             devlogShow = true;
             devlogPos[1].enabled = false;
             devlogPos[0].enabled = true;
@@ -104,7 +104,7 @@ public class UIHomePage : MonoBehaviour
         var devlogPos = warehouse.GetComponents<SpringPosition>();
         if (warehouseShow)
         {
-            setBtnSctive(true);
+            setBtnActive(true);
             devlogPos[0].enabled = false;
             devlogPos[1].enabled = true;
             warehouseShow = false;
@@ -112,7 +112,7 @@ public class UIHomePage : MonoBehaviour
         else
         {
             if (devlogShow) showDevLog();
-            setBtnSctive(false);
+            setBtnActive(false);
             warehouseShow = true;
             devlogPos[1].enabled = false;
             devlogPos[0].enabled = true;
