@@ -101,12 +101,12 @@ public class UIHomePage : MonoBehaviour
     {
         // Same two-spring toggle as the dev-log panel, with its own flag; opening one panel closes
         // the other first.
-        var devlogPos = warehouse.GetComponents<SpringPosition>();
+        var warehousePos = warehouse.GetComponents<SpringPosition>();
         if (warehouseShow)
         {
             setBtnActive(true);
-            devlogPos[0].enabled = false;
-            devlogPos[1].enabled = true;
+            warehousePos[0].enabled = false;
+            warehousePos[1].enabled = true;
             warehouseShow = false;
         }
         else
@@ -114,8 +114,8 @@ public class UIHomePage : MonoBehaviour
             if (devlogShow) showDevLog();
             setBtnActive(false);
             warehouseShow = true;
-            devlogPos[1].enabled = false;
-            devlogPos[0].enabled = true;
+            warehousePos[1].enabled = false;
+            warehousePos[0].enabled = true;
         }
     }
 
